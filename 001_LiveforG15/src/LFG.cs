@@ -7,6 +7,7 @@ using Microsoft.DirectX.DirectDraw;
 using LiveForSpeed.InSim;
 using LiveForSpeed.InSim.Events;
 using LiveForSpeed.InSim.Configuration;
+using EventHandlers = LiveForSpeed.InSim.EventHandlers;
 using Mtn.LgLcdFramework;
 using System.Xml;
 
@@ -119,7 +120,7 @@ namespace Live_for_G15
             // where the game is reached.
             lfs.InSim.Port = 30000;
             lfs.InSim.GuaranteedDelivery = false;
-            lfs.InSim.RaceTrackType = RaceTrackType.Aggregate;
+            lfs.InSim.RaceTrackType = RaceTrackType.NodeLapTracking;
             lfs.InSim.TrackingInterval = 100;
             lfs.InSim.UseKeepAlives = true;
             lfs.InSim.UseSplitMessages = false;

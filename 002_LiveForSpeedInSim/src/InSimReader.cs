@@ -59,10 +59,9 @@ namespace LiveForSpeed.InSim
         {
             log.Debug("shutting down");
 
-            // Shutting down and closing the socket comes first. It makes the blocked ReceiveFrom
-            // throw, which lets Listen leave its loop. Join then waits until the thread has really
-            // finished.
-            listener.Shutdown(SocketShutdown.Both);
+            // Closing the socket comes first. It makes the blocked ReceiveFrom throw, which lets
+            // Listen leave its loop. Join then waits until the thread has really finished. The
+            // socket is not connected, so it is not shut down first: on Linux that throws.
             listener.Close();
             listenerThread.Abort();
             listenerThread.Join();
@@ -103,16 +102,10 @@ namespace LiveForSpeed.InSim
 
 	                log.Debug(string.Format("Message {0} received with {1} bytes", id, reads));
 
-                    // The 92-byte size check runs before the type switch and independently of it.
-                    // A datagram of that length raises OutGaugePacket and is then still dispatched
-                    // by its id below.
-                    if (reads == 92)
-                    {
-                        HandleOutGaugePacket(data);
-                    }
-
-                    // Dispatch compares the id's string form with the codes below. Codes not
-                    // listed are only logged and dropped, and the loop keeps waiting.
+                    // Dispatch compares the id's string form with the codes below. A 92-byte
+                    // datagram whose id is not listed is an OutGauge packet (a LAP packet has the
+                    // same length); other unlisted codes are only logged and dropped, and the loop
+                    // keeps waiting.
                     switch (id.ToString())
                     {
                         case "VER":
@@ -246,6 +239,11 @@ namespace LiveForSpeed.InSim
                             break;
 
                         default:
+                            if (reads == 92)
+                            {
+                                HandleOutGaugePacket(data);
+                                break;
+                            }
                             log.Debug("Unknown packet... ignoring");
                             break;
                     }
@@ -704,8 +702,8 @@ namespace LiveForSpeed.InSim
 
         public event MsgOutGaugeHandler OutGaugePacket;
         /// <summary>
-        /// The gauge message is built from the raw buffer without an InSimId, since it is chosen by
-        /// length alone.
+        /// The gauge message is built from the raw buffer without an InSimId, since it has none: it
+        /// is chosen by its length, when its first bytes are not an id the switch dispatches.
         /// </summary>
         private void HandleOutGaugePacket(byte[] message)
         {

@@ -1,3 +1,4 @@
+using System;
 using log4net;
 
 namespace LiveForSpeed.InSim.PacketInfo
@@ -26,6 +27,14 @@ namespace LiveForSpeed.InSim.PacketInfo
 		/// Thousands
 		/// </summary>
 		public byte thousands;
+
+		/// <summary>
+		/// The time as the split time event reads it: hundreds*10 + thousands milliseconds.
+		/// </summary>
+		public TimeSpan ToTimeSpan()
+		{
+			return new TimeSpan(0, 0, minutes, seconds, hundreds * 10 + thousands);
+		}
 
 	}
 }

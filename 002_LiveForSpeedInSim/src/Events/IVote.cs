@@ -1,0 +1,9 @@
+namespace LiveForSpeed.InSim.Events
+{
+	/// <summary>
+	/// A vote proposed, carried out (VoteAction) or cancelled (VoteCancel), as raised through Vote.
+	/// </summary>
+	public interface IVote
+	{
+	}
+}

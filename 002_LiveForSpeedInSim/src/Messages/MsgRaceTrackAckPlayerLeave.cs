@@ -1,0 +1,56 @@
+using System;
+
+using LiveForSpeed.InSim.PacketInfo;
+using log4net;
+
+namespace LiveForSpeed.InSim.Messages
+{
+	/// <summary>
+	/// Player left the race (PLL)
+	/// </summary>
+	internal class MsgRaceTrackAckPlayerLeave : IRaceTrackMessage, IRequiresAckMessage
+	{
+		RaceTrackAckPlayerLeave packet = new RaceTrackAckPlayerLeave();
+
+		/// <summary>
+		/// UName 24, PName 24, UniqueId, three spares, PlyNum, Total, then the VerifyId at 58.
+		/// </summary>
+		public MsgRaceTrackAckPlayerLeave(InSimId id, byte[] message)
+		{
+			packet.Id = PacketId.RaceTrackAckPlayerLeave;
+			int iPos = 4;	// initial index is 4 because first 4 bytes are the packet id
+			packet.UName = PacketReader.Bytes(message, ref iPos, 24);
+			packet.PName = PacketReader.Bytes(message, ref iPos, 24);
+			packet.UniqueId = message[iPos++];
+			packet.Sp1 = message[iPos++];
+			packet.Sp2 = message[iPos++];
+			packet.Sp3 = message[iPos++];
+			packet.PlyNum = message[iPos++];
+			packet.Total = message[iPos++];
+			packet.VerifyId = BitConverter.ToUInt16(message, iPos);
+		}
+
+		public RaceTrackAckPlayerLeave Packet
+		{
+			get
+			{
+				return packet;
+			}
+		}
+
+		public InSimId GetId()
+		{
+			return packet.Id;
+		}
+
+		public ushort VerifyId
+		{
+			get
+			{
+				return packet.VerifyId;
+			}
+		}
+
+		private static readonly ILog log = LogManager.GetLogger(typeof(MsgRaceTrackAckPlayerLeave));
+	}
+}
