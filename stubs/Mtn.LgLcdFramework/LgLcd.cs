@@ -175,7 +175,11 @@ namespace Mtn.LgLcdFramework
 
         internal override void Draw(Graphics g)
         {
-            g.DrawString(Text, Font, Brushes.Black, new RectangleF(Origin, Size), TextFormat);
+            // The LCD has 72 dots an inch, so a font's size in points is its height in pixels.
+            using (Font pixels = new Font(Font.FontFamily, Font.Size, Font.Style, GraphicsUnit.Pixel))
+            {
+                g.DrawString(Text, pixels, Brushes.Black, new RectangleF(Origin, Size), TextFormat);
+            }
         }
     }
 
