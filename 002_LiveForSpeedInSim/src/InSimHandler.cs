@@ -38,7 +38,7 @@ namespace LiveForSpeed.InSim
 		/// The request is sent again at this interval while Initialize waits, since the reader binds
 		/// its socket on its own thread and a first answer can arrive before it listens.
 		/// </summary>
-		private const int ResendInterval = 250;
+		private const int ResendInterval = 100;
 
 		private readonly LFSLib settings;
 		private InSimReader reader;
@@ -124,16 +124,22 @@ namespace LiveForSpeed.InSim
 			{
 				lfsConnection = new UdpClient();
 				lfsConnection.Connect(settings.Host.Address, settings.Host.Port);
+				SendInit();
+				// A port where nothing listens is refused on this second send, before the reader
+				// starts: its Stop needs the socket that its thread creates.
+				InSimPack versionRequest = new InSimPack(PacketId.Version, 0);
+				Send(versionRequest.GetBytes());
 				reader = new InSimReader(settings.InSim.Port);
 				Listen(reader);
-				SendInit();
 
-				if (!Request(new InSimPack(PacketId.Version, 0), versionReceived))
+				if (!Request(versionRequest, versionReceived))
 				{
 					Stop();
 					throw new InSimHandlerException.NoVersion();
 				}
-				if (!Request(new InSimPack(PacketId.StateRequest, 0), stateReceived))
+				InSimPack stateRequest = new InSimPack(PacketId.StateRequest, 0);
+				Send(stateRequest.GetBytes());
+				if (!Request(stateRequest, stateReceived))
 				{
 					Stop();
 					throw new InSimHandlerException.NoInitialState();
@@ -220,17 +226,18 @@ namespace LiveForSpeed.InSim
 		}
 
 		/// <summary>
-		/// Sends the request until the answer arrives or AnswerTimeout has passed.
+		/// Waits for the answer to a request already sent, sending it again every ResendInterval,
+		/// until AnswerTimeout has passed.
 		/// </summary>
 		private bool Request(InSimPack request, WaitHandle answer)
 		{
 			for (int waited = 0; waited < AnswerTimeout; waited += ResendInterval)
 			{
-				Send(request.GetBytes());
 				if (answer.WaitOne(ResendInterval))
 				{
 					return true;
 				}
+				Send(request.GetBytes());
 			}
 			return false;
 		}
