@@ -581,16 +581,16 @@ namespace Live_for_G15
             fuelalert = false;
 
 
+            // Runs before the requests below, so on a fresh Race this finds nothing and the player
+            // event does the work; after them, the answers would change the list while it is read.
+            player = race.getPlayerByPlayername(Cplayername);
+
             // Asks the game to resend every car; the answers arrive later as player events, which
             // set our car again.
             for (int uniqueId = 0; uniqueId < handler.CurrentLFSState.NumberOfPlayer; uniqueId++)
             {
                 handler.RequestRaceTrackingPlayerInfo(uniqueId);
             }
-
-            // Runs before those answers arrive, so on a fresh Race this usually finds nothing and
-            // the player event does the work.
-            player = race.getPlayerByPlayername(Cplayername);
         }
 
         static void Main(string[] args)

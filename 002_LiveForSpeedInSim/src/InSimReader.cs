@@ -265,6 +265,12 @@ namespace LiveForSpeed.InSim
                     log.Debug("A Socket Exception has occurred!" + e.ToString());
                 }
             }
+            catch (ObjectDisposedException)
+            {
+                // On Mono a socket that Stop closed while no receive was waiting throws this from
+                // the next ReceiveFrom instead; it is the same normal end.
+                log.Debug("been asked to shut down");
+            }
         }
 
         public event NeedAcknowledgeHandler NeedAcknowledge;
