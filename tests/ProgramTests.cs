@@ -27,16 +27,23 @@ public class ProgramTests : IDisposable
     object lfg;
 
     /// <summary>
-    /// Standard input that the test types into; ended, it lets the soft-key thread finish.
+    /// Standard input that the test types into; ended, it lets the soft-key thread finish, and
+    /// Ended is set once that thread is done with its last key.
     /// </summary>
     class Keys : TextReader
     {
         public readonly BlockingCollection<string> Lines = new BlockingCollection<string>();
+        public readonly ManualResetEvent Ended = new ManualResetEvent(false);
 
         public override string ReadLine()
         {
             string line;
-            return Lines.TryTake(out line, -1) ? line : null;
+            if (Lines.TryTake(out line, -1))
+            {
+                return line;
+            }
+            Ended.Set();
+            return null;
         }
     }
 
@@ -55,6 +62,11 @@ public class ProgramTests : IDisposable
             handler.Close();
         }
         keys.Lines.CompleteAdding();
+        if (lfg != null)
+        {
+            // The screen is drawn with libgdiplus, which the next test's program must not share.
+            keys.Ended.WaitOne(5000);
+        }
         game.Close();
         Console.SetOut(console);
     }
