@@ -56,18 +56,20 @@ public class ProgramTests : IDisposable
 
     public void Dispose()
     {
-        InSimHandler handler = lfg == null ? null : Field<InSimHandler>("handler");
-        if (handler != null && handler.State == InSimHandler.HandlerState.Connected)
-        {
-            handler.Close();
-        }
+        // The screen is drawn with libgdiplus: no thread may be drawing when the listener is
+        // aborted or the next test's program starts, so the keys and the gauge stop first.
         keys.Lines.CompleteAdding();
+        game.Close();
         if (lfg != null)
         {
-            // The screen is drawn with libgdiplus, which the next test's program must not share.
             keys.Ended.WaitOne(5000);
+            Thread.Sleep(200);
+            InSimHandler handler = Field<InSimHandler>("handler");
+            if (handler.State == InSimHandler.HandlerState.Connected)
+            {
+                handler.Close();
+            }
         }
-        game.Close();
         Console.SetOut(console);
     }
 

@@ -100,6 +100,7 @@ namespace LfsGame
             lock (kept)
             {
                 gauge?.Dispose();
+                gauge = null;
                 socket.Close();
             }
         }
