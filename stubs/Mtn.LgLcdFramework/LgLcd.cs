@@ -39,6 +39,9 @@ namespace Mtn.LgLcdFramework
 
         public event SoftButtonDownEventHandler SoftButtonDown;
         public event SoftButtonUpEventHandler SoftButtonUp;
+        /// <summary>
+        /// Raised by the LCD manager's own configure button, which this stand-in does not have.
+        /// </summary>
         public event ConfigureEventHandler Configure;
 
         public string LcdApplicationName { get; set; }
