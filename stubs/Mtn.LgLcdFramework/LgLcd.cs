@@ -170,19 +170,30 @@ namespace Mtn.LgLcdFramework
 
     public class LcdText : LcdControl
     {
+        private Font font;
+        private Font pixelFont;
+
         public string Text { get; set; }
 
-        public Font Font { get; set; }
+        /// <summary>
+        /// The LCD has 72 dots an inch, so a font's size in points is its height in pixels: the
+        /// text is drawn with that pixel font, made once here.
+        /// </summary>
+        public Font Font
+        {
+            get { return font; }
+            set
+            {
+                font = value;
+                pixelFont = new Font(value.FontFamily, value.Size, value.Style, GraphicsUnit.Pixel);
+            }
+        }
 
         public StringFormat TextFormat { get; } = new StringFormat();
 
         internal override void Draw(Graphics g)
         {
-            // The LCD has 72 dots an inch, so a font's size in points is its height in pixels.
-            using (Font pixels = new Font(Font.FontFamily, Font.Size, Font.Style, GraphicsUnit.Pixel))
-            {
-                g.DrawString(Text, pixels, Brushes.Black, new RectangleF(Origin, Size), TextFormat);
-            }
+            g.DrawString(Text, pixelFont, Brushes.Black, new RectangleF(Origin, Size), TextFormat);
         }
     }
 
