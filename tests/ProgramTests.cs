@@ -57,7 +57,7 @@ public class ProgramTests : IDisposable
     public void Dispose()
     {
         // The screen is drawn with libgdiplus: no thread may be drawing when the listener is
-        // aborted or the next test's program starts, so the keys and the gauge stop first.
+        // stopped or the next test's program starts, so the keys and the gauge stop first.
         keys.Lines.CompleteAdding();
         game.Close();
         if (lfg != null)

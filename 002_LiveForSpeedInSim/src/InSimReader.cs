@@ -20,7 +20,7 @@ namespace LiveForSpeed.InSim
         private static readonly ILog log = LogManager.GetLogger(typeof(InSimReader));
 
         /// <summary>
-        /// Set once in the constructor. Stop aborts and joins it.
+        /// Set once in the constructor. Stop closes the socket and joins it.
         /// </summary>
         private Thread listenerThread;
 
@@ -59,11 +59,11 @@ namespace LiveForSpeed.InSim
         {
             log.Debug("shutting down");
 
-            // Closing the socket comes first. It makes the blocked ReceiveFrom throw, which lets
-            // Listen leave its loop. Join then waits until the thread has really finished. The
+            // Closing the socket makes the blocked ReceiveFrom throw, which lets Listen leave its
+            // loop; the thread is not aborted, as Mono can crash when an abort lands while it
+            // leaves the receive. Join then waits until the thread has really finished. The
             // socket is not connected, so it is not shut down first: on Linux that throws.
             listener.Close();
-            listenerThread.Abort();
             listenerThread.Join();
 
             log.Debug("shut down");
