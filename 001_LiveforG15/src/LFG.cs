@@ -115,6 +115,7 @@ namespace Live_for_G15
             {
                 throw new Exception("Data not found...");
             }
+            reader.Close();
 
             // Port the game sends replies to; the address and port read from the file are only
             // where the game is reached.
@@ -391,8 +392,8 @@ namespace Live_for_G15
         {
             if (player != null && e.PlayerId == player.info.PlayerId)
             {
-                Console.WriteLine(String.Format("Received a {0:00}:{1:00}.{2:00}{3:0} lap time from player {4:00}",
-                    e.LapTime.Minutes, e.LapTime.Seconds, e.LapTime.Milliseconds, e.LapTime.Ticks, e.Playername));
+                Console.WriteLine(String.Format("Received a {0:00}:{1:00}.{2:000} lap time from player {3:00}",
+                    e.LapTime.Minutes, e.LapTime.Seconds, e.LapTime.Milliseconds, e.Playername));
 
                 // Only a drop in fuel counts, so a refuel during the lap keeps the previous
                 // consumption instead of a negative one.
