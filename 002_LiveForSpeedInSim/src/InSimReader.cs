@@ -84,9 +84,7 @@ namespace LiveForSpeed.InSim
                 while (true)
                 {
                     // A new buffer is allocated for every datagram. Messages and subscribers can
-                    // keep a reference to it without the next receive overwriting the data. On
-                    // Windows a datagram longer than 512 bytes makes ReceiveFrom throw instead of
-                    // truncating, and that ends the loop.
+                    // keep a reference to it without the next receive overwriting the data.
                     var data = new byte[512];
 
                     // ReceiveFrom needs an EndPoint passed by ref. It is overwritten with the
@@ -94,7 +92,18 @@ namespace LiveForSpeed.InSim
                     var sender = new IPEndPoint(IPAddress.Any, port);   // byRef of the next Method
                     var Sender = (EndPoint) sender;
 
-                    var reads = listener.ReceiveFrom(data, ref Sender);
+                    int reads;
+                    try
+                    {
+                        reads = listener.ReceiveFrom(data, ref Sender);
+                    }
+                    catch (SocketException e) when (e.SocketErrorCode == SocketError.MessageSize)
+                    {
+                        // On Windows a datagram longer than 512 bytes throws instead of being
+                        // truncated; it is dropped and the loop keeps waiting.
+                        log.Debug("Datagram longer than 512 bytes... ignoring");
+                        continue;
+                    }
 
                     // The type code is read from the start of the buffer for every datagram,
                     // including the 92-byte ones.
